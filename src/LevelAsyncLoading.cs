@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using UnityEngine.SceneManagement;
 
 public class LevelAsyncLoading : MonoBehaviour {
 
@@ -24,8 +25,10 @@ public class LevelAsyncLoading : MonoBehaviour {
 			GameModeSelection.ParseLocalXML ();
 			StartCoroutine (Wait5SecondsForXML ());
 			StartCoroutine (DownloadXML ());
-		} else
+		} else {
 			GameModeSelection.ParseLocalXML ();
+			SceneManager.LoadScene (1);
+		}
 
 	}
 	IEnumerator DownloadXML()	{
@@ -48,6 +51,7 @@ public class LevelAsyncLoading : MonoBehaviour {
 			yield return new WaitForSeconds (1);
 		}
 		StopCoroutine ("DownloadXML");
+		SceneManager.LoadScene (1);
 	}
 
 }
