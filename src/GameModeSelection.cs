@@ -258,7 +258,7 @@ public class GameModeSelection : MonoBehaviour {
     /// <summary>
     /// Called by name from the host after a video is watched. The argument is not read. The
     /// unlockWeapon flag chosen before the video decides between a weapon unlock and the reward
-    /// panel. It is not cleared here, so it stays set until other code resets it.
+    /// panel. UIScript.ShowVideoAd sets it and LevelManagerScript.ShowVideoAd clears it.
     /// </summary>
     public void IzAS_OdgledaoVideo(string ima)
     {

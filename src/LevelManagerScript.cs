@@ -357,7 +357,7 @@ public class LevelManagerScript : MonoBehaviour {
                 // bullet. For example, 5 bullets with a required 40 averages 8.0, so the
                 // requirement becomes floor(5 * 8.5) = 42. A level already at 8.5 or above keeps
                 // its value.
-                if (levels[_levelID].reqScore / levels[_levelID].numberOfAmmo < 8.5f)
+                if ((float)levels[_levelID].reqScore / levels[_levelID].numberOfAmmo < 8.5f)
                 {
                     double tmpScore = Math.Floor(levels[_levelID].numberOfAmmo * 8.5f);
                     // This writes into levels, which is the same array object as the matching
@@ -439,7 +439,6 @@ public class LevelManagerScript : MonoBehaviour {
                 trainingDistances.SetActive(false);
                 reqScore.SetActive(true);
                 trainingMovingToggle.gameObject.SetActive(false);
-                PlayerPrefs.SetInt("lastLookedWeapon", ID);
 
                 gunReloadSrc = gameUI.GetComponent<AudioSource>();
                 zeroTime = false;
@@ -710,7 +709,6 @@ public class LevelManagerScript : MonoBehaviour {
             trainingMovingToggle.isOn = false;
             trainingDistances.GetComponent<RectTransform>().anchoredPosition = new Vector2(721.701f, -468);
 
-            PlayerPrefs.SetInt("lastLookedWeapon", ID);
 
             gunReloadSrc = gameUI.GetComponent<AudioSource>();
             zeroTime = false;
@@ -1061,7 +1059,7 @@ public class LevelManagerScript : MonoBehaviour {
                 if(!trainingMode)
                     bulletsLeft.text = numberOfBullets.ToString();
                 // The hit test is effectively a single point at the barrel position. Only a
-                // collider named "PrecisionTarget" scores.
+                // collider named "PrecisionTarget" scores the round; any other is handed the hit.
                 Collider2D col = Physics2D.OverlapCircle(gunBarrel.position, 0.001f);
 
                 if (col != null)
@@ -1109,6 +1107,11 @@ public class LevelManagerScript : MonoBehaviour {
                                 hitOrMiss[scoreCtrl] = "MISS";
                             }
                         }
+                    }
+                    // Any other collider is an arcade target, which takes the hit itself.
+                    else if (!zeroTime)
+                    {
+                        col.SendMessage("ReduceHP", SendMessageOptions.DontRequireReceiver);
                     }
                 }
                 else if (!zeroTime)
@@ -1261,6 +1264,10 @@ public class LevelManagerScript : MonoBehaviour {
                         levelStatusDisplay.text = "MISSION FAILED";
                         levelStatusDisplay.color = Color.red;
                         ReportLevelFailsToFlurry();
+                        if (!hardMode)
+                            PlayServicesScript.ReportFail();
+                        else
+                            PlayServicesHard.Hard_ReportFail();
                     }
 
                     // From the second failure onward, if a reward video is available, the round
@@ -1554,6 +1561,7 @@ public class LevelManagerScript : MonoBehaviour {
         GetComponent<AudioSource>().Play();
 
         GameModeSelection.trackButtonClicks++;
+        SelectPrecisionLevel(precisionLevelID + 1);
     }
 
     public void ChangeSensitivity()
@@ -2183,6 +2191,7 @@ public class LevelManagerScript : MonoBehaviour {
     {
         afterRewardVideo.SetActive(false);
         hasRewardVideo = false;
+        GameModeSelection.unlockWeapon = false;
         
         if (levels[precisionLevelID].useTimer)
         {

@@ -25,20 +25,21 @@ public class NotificationMenuScript : MonoBehaviour {
 			timeDisplay.text = "8";
 			timeDisplay.color = defaultColor;
 		} else {
-			// Weapon 10 with more than 6 bullets adds 4 seconds; weapon 2 with more than 5 adds 2.
-			// For example, a 30 second level with weapon 10 and 7 bullets shows "34 S".
+			// The round's bonus (LevelManagerScript.SelectWeapon), from the level's ammo: weapon 14
+			// with more than 6 bullets adds 4 seconds; weapon 2 with more than 4, and weapons 10 and
+			// 18 with more than 5, add 2. For example, a 30 second level with weapon 14 and 7 bullets
+			// shows "34 S".
 			int exclusiveBonusTime = 0;
+			int ammo = LevelManagerScript.Instance.levels [LevelManagerScript.Instance.precisionLevelID].numberOfAmmo;
+			int weapon = LevelManagerScript.Instance.selectedWeapon;
 			// The rotation is reset because a previous untimed level may have left the text
 			// turned.
 			timeDisplay.rectTransform.eulerAngles = new Vector3 (0, 0, 0);
-			if (LevelManagerScript.Instance.selectedWeapon == 10 && LevelManagerScript.Instance.numberOfBullets > 6) {
+			if (weapon == 14 && ammo > 6) {
 				exclusiveBonusTime = 4;
-			} else {
-				exclusiveBonusTime = 0;
-			}
-			if (LevelManagerScript.Instance.selectedWeapon == 2 && LevelManagerScript.Instance.numberOfBullets > 5) {
+			} else if ((weapon == 2 && ammo > 4) || ((weapon == 10 || weapon == 18) && ammo > 5)) {
 				exclusiveBonusTime = 2;
-			} 
+			}
 			timeDisplay.text = (LevelManagerScript.Instance.levels [LevelManagerScript.Instance.precisionLevelID].time + exclusiveBonusTime).ToString () + " S";
 			timeDisplay.color = Color.red;
 		}
