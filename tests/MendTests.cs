@@ -11,11 +11,13 @@ public class MendTests : GameTest
 {
     static NotificationMenuScript Briefing { get { return LM.notificationMenu.GetComponent<NotificationMenuScript>(); } }
 
-    /// <summary>Fails level 26 (2 shots in 3 s) by letting its time run out.</summary>
+    /// <summary>Fails a timed level by letting its time run out, until the round-over panel or the
+    /// video offer is up.</summary>
     internal static void FailByTimeOut()
     {
         Ready();
-        Host.Wait(4.5f);
+        for (int i = 0; i < 1500 && LM.gun.activeSelf && !LM.videoAdMenu.activeSelf; i++) Host.Frame();
+        Host.Wait(1f);
     }
 
     [Fact]
