@@ -24,6 +24,7 @@ public static class Program
             string answer = Player.Run(line);
             if (answer.Length > 0) Console.WriteLine(answer);
         }
+        Host.Shutdown();
         return 0;
     }
 }

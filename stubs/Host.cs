@@ -46,6 +46,14 @@ namespace StandIn
         /// <summary>All live objects, active or not, in the order they were made.</summary>
         public static IReadOnlyList<GameObject> Objects { get { return World.objects; } }
 
+        /// <summary>What the player does when the app closes: every object goes (OnDisable runs) and
+        /// PlayerPrefs is written.</summary>
+        public static void Shutdown()
+        {
+            World.Reset();
+            PlayerPrefs.Save();
+        }
+
         /// <summary>An empty world, no reports, the stick let go, Play Games signed out and forgotten,
         /// and PlayerPrefs read again from its file.</summary>
         public static void Reset()

@@ -8,8 +8,6 @@ using Xunit;
 /// <summary>One short test a job of the game, played through the example's scenes.</summary>
 public class JobTests : GameTest
 {
-    static NotificationMenuScript Briefing { get { return LM.notificationMenu.GetComponent<NotificationMenuScript>(); } }
-
     [Fact]
     public void Loader_parses_the_levels_and_opens_the_game()
     {

@@ -9,8 +9,6 @@ using Xunit;
 /// mend is checked by JobTests.After_a_round_replay_next_home_and_back.</summary>
 public class MendTests : GameTest
 {
-    static NotificationMenuScript Briefing { get { return LM.notificationMenu.GetComponent<NotificationMenuScript>(); } }
-
     /// <summary>Fails a timed level by letting its time run out, until the round-over panel or the
     /// video offer is up.</summary>
     internal static void FailByTimeOut()

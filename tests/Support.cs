@@ -47,6 +47,7 @@ public abstract class GameTest : IDisposable
     }
 
     protected static LevelManagerScript LM { get { return LevelManagerScript.Instance; } }
+    protected static NotificationMenuScript Briefing { get { return LM.notificationMenu.GetComponent<NotificationMenuScript>(); } }
 
     /// <summary>Starts the game as the device does: scene 0, which opens scene 1.</summary>
     protected static void StartGame()
@@ -58,6 +59,7 @@ public abstract class GameTest : IDisposable
     /// <summary>Ends this process's run and starts the game again, keeping only what is saved.</summary>
     protected static void Restart()
     {
+        Host.Shutdown();
         Host.Reset();
         ResetStatics();
         Scenes.Register();
