@@ -316,7 +316,7 @@ public static class Scenes
         Btn("Start", b, lm.PassLevelNotification);
 
         // Settings: child 8 is the close button, its label at its child 0.
-        GameObject settings = Ui("Settings", c, false);
+        GameObject settings = Ui("SettingsMenu", c, false);
         lm.settingsMenu = settings;
         Transform s = settings.transform;
         Label("Title", s, "SETTINGS");
@@ -333,7 +333,7 @@ public static class Scenes
         Btn("PrivacyPolicy", s, lm.OpenPrivaciPolicy);
         Label("OkLabel", Btn("Ok", s, lm.CloseSettingsMenu, () => settings.SetActive(false)).transform, "OK");
 
-        GameObject info = Ui("Info", c, false, typeof(HideBannerScript));
+        GameObject info = Ui("InfoMenu", c, false, typeof(HideBannerScript));
         lm.infoMenu = info;
         Label("About", info.transform, "SHOOTING RANGE: PICK A GUN, HIT THE CENTRE");
         Btn("MoreGames", info.transform, lm.MoreGames);

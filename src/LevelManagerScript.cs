@@ -709,7 +709,6 @@ public class LevelManagerScript : MonoBehaviour {
             trainingMovingToggle.isOn = false;
             trainingDistances.GetComponent<RectTransform>().anchoredPosition = new Vector2(721.701f, -468);
 
-
             gunReloadSrc = gameUI.GetComponent<AudioSource>();
             zeroTime = false;
             watchedVideo = false;
