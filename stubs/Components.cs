@@ -133,12 +133,11 @@ namespace UnityEngine
     public class Rigidbody2D : Component
     {
         public Vector2 velocity;
-        public float mass = 1f;
-        public void AddForce(Vector2 force, ForceMode2D mode) { velocity += force / mass; }
+        public void AddForce(Vector2 force, ForceMode2D mode) { velocity += force; }
     }
 
     /// <summary>Fetches the address for real; yield on it to wait for the answer.</summary>
-    public class WWW : CustomYieldInstruction, IDisposable
+    public class WWW : CustomYieldInstruction
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         readonly System.Threading.Tasks.Task<string> request;
@@ -152,6 +151,5 @@ namespace UnityEngine
         {
             get { return !request.IsCompleted ? null : request.IsCompletedSuccessfully ? null : request.Exception?.GetBaseException().Message ?? "cancelled"; }
         }
-        public void Dispose() { }
     }
 }

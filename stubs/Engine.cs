@@ -52,7 +52,6 @@ namespace UnityEngine
         [NonSerialized] internal bool active = true, keep;
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name, params Type[] types)
         {
             this.name = name;
@@ -143,7 +142,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine) { return World.StartRoutine(this, routine); }
         public void StopCoroutine(IEnumerator routine) { World.StopRoutines(r => r.owner == (object)this && r.iterator == routine); }
         public void StopCoroutine(string methodName) { World.StopRoutines(r => r.owner == (object)this && r.method == methodName); }
-        public void StopCoroutine(Coroutine routine) { World.StopRoutines(r => routine != null && r == routine.routine); }
         public void StopAllCoroutines() { World.StopRoutines(r => r.owner == (object)this); }
         public void Invoke(string methodName, float time) { World.invokes.Add(new Invocation { target = this, method = methodName, at = World.Now / 60.0 + time }); }
     }
@@ -492,7 +490,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return 1f / 60f; } }
-        public static float time { get { return World.frame / 60f; } }
         public static float timeSinceLevelLoad { get { return (World.frame - World.levelFrame) / 60f; } }
         public static float timeScale { get; set; } = 1f;
     }
