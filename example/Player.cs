@@ -87,7 +87,7 @@ public static class Player
     }
 
     /// <summary>The screen as text: each active panel with its texts, buttons (marked when locked), toggles
-    /// and sliders; during a round, where the barrel is against the target's centre and its radius.</summary>
+    /// and sliders; during a round, where the barrel is against the target's centre and its radius, and the clouds out.</summary>
     public static string Show()
     {
         var sb = new StringBuilder();
@@ -108,6 +108,9 @@ public static class Player
             sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "aim: barrel {0:+0.000;-0.000} {1:+0.000;-0.000} from the target's centre, radius {2:0.000}",
                 barrel.x - t.center.x, barrel.y - t.center.y, t.extents.x));
         }
+        if (lm != null && lm.cloudManager.activeInHierarchy)
+            sb.AppendLine("clouds: " + string.Join(" ", Enumerable.Range(0, lm.cloudManager.transform.childCount)
+                .Select(lm.cloudManager.transform.GetChild).Where(c => c.gameObject.activeSelf).Select(c => c.position.x.ToString("0.00", CultureInfo.InvariantCulture))));
         return sb.ToString().TrimEnd();
     }
 

@@ -107,6 +107,7 @@ public static class Scenes
 
         GameObject manager = Make("LevelManager", null, true, typeof(LevelManagerScript), typeof(AudioSource), typeof(PlayServicesScript), typeof(PlayServicesHard));
         LevelManagerScript lm = manager.GetComponent<LevelManagerScript>();
+        lm.levels = new PrecisionLevel[0];
 
         GameObject mainCamera = Make("Main Camera", null, true, typeof(Camera));
         mainCamera.tag = "MainCamera";

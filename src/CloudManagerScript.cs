@@ -1,21 +1,23 @@
 using UnityEngine;
 
 /// <summary>
-/// Holds the clouds as its children. Enabling it starts the sky; GenerateCloud sends an idle cloud out
-/// while fewer than maxClouds are out, and ClearSkies stops and hides every cloud.
+/// Holds the clouds as its children. Enabling it starts the sky afresh with startClouds clouds;
+/// GenerateCloud sends an idle cloud out, so the sky can grow up to the clouds it holds, and ClearSkies
+/// stops and hides every cloud.
 /// </summary>
 public class CloudManagerScript : MonoBehaviour
 {
     public Color bridgeColor, roadColor, desertColor;
     public Sprite[] cloudSprites;
     public Transform leftPosition, rightPosition;
-    public int maxClouds = 3;
+    public int startClouds = 3;
     [HideInInspector]
     public int activeClouds;
 
     void OnEnable()
     {
-        for (int i = 0; i < maxClouds; i++)
+        ClearSkies();
+        for (int i = 0; i < startClouds; i++)
         {
             GenerateCloud();
         }
@@ -23,10 +25,6 @@ public class CloudManagerScript : MonoBehaviour
 
     public void GenerateCloud()
     {
-        if (activeClouds >= maxClouds)
-        {
-            return;
-        }
         for (int i = 0; i < transform.childCount; i++)
         {
             CloudsScript cloud = transform.GetChild(i).GetComponent<CloudsScript>();

@@ -236,6 +236,7 @@ public class LevelManagerScript : MonoBehaviour {
                 bulletFallingSrc.GetComponent<AudioSource>().mute = true; roundOverSrc.mute = true; GetComponent<AudioSource>().mute = true; timer.gameObject.GetComponent<AudioSource>().mute = true;
             }
         }
+        sensitivitySlider.value = PlayerPrefs.GetFloat("sensitivity", 1);
         LogIn();
     }
 
@@ -1985,6 +1986,7 @@ public class LevelManagerScript : MonoBehaviour {
             }
             if (gameUI.activeSelf)
             {
+                updateTime = false;
                 gameUI.SetActive(false);
                 selectPrecisionLevels.SetActive(true);
                 chooseWeaponMenu.SetActive(false);

@@ -2,6 +2,7 @@
 /// One precision level as read from the level XML. A struct, so GameModeSelection can fill a new array
 /// element by element.
 /// </summary>
+[System.Serializable]
 public struct PrecisionLevel
 {
     public int targetDistance;

@@ -122,7 +122,7 @@ public class UIScript : MonoBehaviour
 
 			if (broj >= 3) {
 				LevelManagerScript.Instance.rateMenu.SetActive (true);
-				PlayerPrefs.SetInt ("totalStarts", 0);
+				broj = -1; // stored as 0 below: counting starts again
 			} else {
 				LevelManagerScript.Instance.rateMenu.SetActive (false);
 			}

@@ -111,4 +111,74 @@ public class MendTests : GameTest
         Assert.Equal("1", LM.comboDisplay.text);
         Assert.Contains(Host.Objects, o => o.name == "HitParticles(Clone)");
     }
+
+    [Fact]
+    public void Training_rounds_go_home_and_start_their_sky_afresh_that_grows_to_every_cloud()
+    {
+        StartGame();
+        Clicks("Training", "Choose", "Home");
+        Assert.True(LM.mainMenu.activeSelf);
+        Clicks("Training", "Choose");
+        Host.Wait(1f);
+        Host.PressKey(KeyCode.Escape);
+        Click("Choose");
+        Transform[] clouds = Enumerable.Range(0, 5).Select(LM.cloudManager.transform.GetChild).Where(c => c.gameObject.activeSelf).ToArray();
+        Vector3[] from = clouds.Select(c => c.position).ToArray();
+        Host.Wait(1f);
+        Assert.Equal(3, clouds.Length);
+        Assert.All(Enumerable.Range(0, 3), i => Assert.NotEqual(from[i].x, clouds[i].position.x));
+        int most = 0;
+        for (int i = 0; i < 60 * 150; i++)
+        {
+            Host.Frame();
+            most = Math.Max(most, Enumerable.Range(0, 5).Count(c => LM.cloudManager.transform.GetChild(c).gameObject.activeSelf));
+        }
+        Assert.InRange(most, 4, 5);
+    }
+
+    [Fact]
+    public void An_unanswered_rate_prompt_waits_for_three_more_starts()
+    {
+        StartGame();
+        Restart();
+        Restart();
+        Restart();
+        Assert.Contains("== RateUs", Screen());
+        Restart();
+        Assert.DoesNotContain("RateUs", Screen());
+        Assert.Equal(1, PlayerPrefs.GetInt("totalStarts"));
+    }
+
+    [Fact]
+    public void Back_out_of_a_timed_round_stops_its_countdown()
+    {
+        StartGame();
+        PlayerPrefs.SetFloat("bestScoreGun1level9", 500);
+        StartRound(0, 11);
+        Host.PressKey(KeyCode.Escape);
+        Assert.True(LM.selectPrecisionLevels.activeSelf);
+        Host.Wait(10f);
+        Assert.Equal(0, PlayerPrefs.GetInt("totalFails"));
+        Assert.DoesNotContain(Host.Reports, r => r.EndsWith("FAILED"));
+    }
+
+    [Fact]
+    public void Saved_sensitivity_steers_a_training_round_after_a_restart_but_not_a_level_round()
+    {
+        StartGame();
+        Click("Settings");
+        Player.Set("Sensitivity", 3f);
+        Click("Ok");
+        Restart();
+        Clicks("Training", "Choose");
+        Ready();
+        float x = LM.gun.transform.position.x;
+        Player.Stick(1, 0);
+        Host.Wait(0.5f);
+        Player.Stick(0, 0);
+        Assert.Equal(3f / 4 * 0.5f, LM.gun.transform.position.x - x, 0.01f);
+        Click("Home");
+        StartRound(0);
+        Assert.Equal(1f, LM.sensitivitySlider.value);
+    }
 }
