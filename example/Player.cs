@@ -8,8 +8,8 @@ using UnityEngine.UI;
 using StandIn;
 
 /// <summary>
-/// What a player does on the device, as typed commands: click NAME, set NAME VALUE, key Escape|Space|R,
-/// stick X Y, wait SECONDS, show. A click, key or set takes one frame.
+/// What a player does on the device, as typed commands: click NAME, hold NAME SECONDS, set NAME VALUE,
+/// key Escape|Space|R, stick X Y, wait SECONDS, show. A click, key or set takes one frame.
 /// </summary>
 public static class Player
 {
@@ -21,6 +21,7 @@ public static class Player
         switch (w[0])
         {
             case "click": return w.Length == 2 ? Click(w[1]) : "usage: click NAME";
+            case "hold": return w.Length == 3 && float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float h) ? Hold(w[1], h) : "usage: hold NAME SECONDS";
             case "set": return w.Length == 3 && float.TryParse(w[2], NumberStyles.Float, CultureInfo.InvariantCulture, out float v) ? Set(w[1], v) : "usage: set NAME VALUE";
             case "key": return w.Length == 2 && Enum.TryParse(w[1], out KeyCode k) && k != KeyCode.None ? Key(k) : "usage: key Escape|Space|R";
             case "stick":
@@ -59,6 +60,18 @@ public static class Player
         return string.Empty;
     }
 
+    /// <summary>Holds the button named name down for seconds of the game, then lets go.</summary>
+    public static string Hold(string name, float seconds)
+    {
+        EventTrigger trigger = GameObject.Find(name)?.GetComponent<EventTrigger>();
+        if (trigger == null) return "no button " + name + " to hold on screen";
+        trigger.pointerDown.Invoke();
+        Host.Wait(seconds);
+        trigger.pointerUp.Invoke();
+        Host.Frame();
+        return string.Empty;
+    }
+
     public static string Set(string name, float value)
     {
         Slider slider = GameObject.Find(name)?.GetComponent<Slider>();
@@ -87,7 +100,8 @@ public static class Player
     }
 
     /// <summary>The screen as text: each active panel with its texts, buttons (marked when locked), toggles
-    /// and sliders; during a round, where the barrel is against the target's centre and its radius, and the clouds out.</summary>
+    /// and sliders; during a round, where the barrel is against the target's centre and its radius, the same for
+    /// each arcade target that is out (with its colour: red 3 HP, magenta 2, yellow 1), and the clouds out.</summary>
     public static string Show()
     {
         var sb = new StringBuilder();
@@ -105,8 +119,16 @@ public static class Player
         {
             Bounds t = lm.precisionTarget.GetComponent<Collider2D>().bounds;
             Vector3 barrel = lm.gunScript.gunBarrel.transform.position;
-            sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "aim: barrel {0:+0.000;-0.000} {1:+0.000;-0.000} from the target's centre, radius {2:0.000}",
+            sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "aim: barrel {0:+0.000;-0.000;+0.000} {1:+0.000;-0.000;+0.000} from the target's centre, radius {2:0.000}",
                 barrel.x - t.center.x, barrel.y - t.center.y, t.extents.x));
+            foreach (GameObject o in Host.Objects.Where(o => o.activeInHierarchy && (o.GetComponent<LinearTarget>() != null || o.GetComponent<RotatingTargetScript>() != null || o.GetComponent<MoleScript>() != null)))
+            {
+                Bounds a = o.GetComponent<Collider2D>().bounds;
+                Color c = o.GetComponent<SpriteRenderer>().color;
+                string hp = c.Equals(Color.red) ? " red" : c.Equals(Color.magenta) ? " magenta" : c.Equals(Color.yellow) ? " yellow" : "";
+                sb.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0}{1}: barrel {2:+0.000;-0.000;+0.000} {3:+0.000;-0.000;+0.000} from its centre, radius {4:0.000}",
+                    o.name, hp, barrel.x - a.center.x, barrel.y - a.center.y, a.extents.x));
+            }
         }
         if (lm != null && lm.cloudManager.activeInHierarchy)
             sb.AppendLine("clouds: " + string.Join(" ", Enumerable.Range(0, lm.cloudManager.transform.childCount)
@@ -140,7 +162,11 @@ public static class Player
                 }
                 sb.AppendLine(indent + parts + "]");
             }
-            else if (toggle != null) sb.AppendLine(indent + (toggle.isOn ? "[x] " : "[ ] ") + child.name);
+            else if (toggle != null)
+            {
+                sb.AppendLine(indent + (toggle.isOn ? "[x] " : "[ ] ") + child.name);
+                Walk(child, sb, indent + "  ");
+            }
             else if (slider != null) sb.AppendLine(indent + child.name + " = " + slider.value.ToString("0.##", CultureInfo.InvariantCulture));
             else
             {

@@ -66,6 +66,15 @@ public static class Scenes
         return arts;
     }
 
+    /// <summary>An arcade target: a sprite with a circle collider at x, y in the world, and its script.</summary>
+    static GameObject Target(string name, Transform parent, float x, float y, float radius, Type script)
+    {
+        GameObject target = Make(name, parent, false, typeof(SpriteRenderer), typeof(CircleCollider2D), script);
+        target.transform.position = new Vector3(x, y, 0);
+        target.GetComponent<CircleCollider2D>().radius = radius;
+        return target;
+    }
+
     static IEnumerator ShowAfter(GameObject panel, float seconds)
     {
         yield return new WaitForSeconds(seconds);
@@ -105,7 +114,7 @@ public static class Scenes
     {
         Color grey = new Color(0.5f, 0.5f, 0.5f), dark = new Color(0.2f, 0.2f, 0.2f);
 
-        GameObject manager = Make("LevelManager", null, true, typeof(LevelManagerScript), typeof(AudioSource), typeof(PlayServicesScript), typeof(PlayServicesHard));
+        GameObject manager = Make("LevelManager", null, true, typeof(LevelManagerScript), typeof(AudioSource), typeof(PlayServicesScript), typeof(PlayServicesHard), typeof(RotatingTargetManager));
         LevelManagerScript lm = manager.GetComponent<LevelManagerScript>();
         lm.levels = new PrecisionLevel[0];
 
@@ -215,6 +224,35 @@ public static class Scenes
         }
         lm.trainingMovingToggle = Tgl("MovingTarget", gu, false, lm.TrainingModeMovingTargetToggle);
 
+        // The arcade spawners, their targets and their buttons hang under the moving-target toggle, which a
+        // training round alone shows. The targets stay clear of the precision target wherever it stands or
+        // sweeps: the lane above it, the rotating targets below it, the moles to its sides.
+        Transform arcade = lm.trainingMovingToggle.transform;
+        GameObject lane = Make("Lane", arcade, true, typeof(LinearTargetControl));
+        lane.transform.position = new Vector3(-3.3f, 1.2f, 0);
+        Make("LaneEnd", lane.transform, true).transform.position = new Vector3(3.3f, 1.2f, 0);
+        LinearTargetControl linear = lane.GetComponent<LinearTargetControl>();
+        linear.targets = new GameObject[3];
+        for (int i = 0; i < 3; i++) linear.targets[i] = Target("Linear" + (i + 1), lane.transform, -3.3f, 1.2f, 0.12f, typeof(LinearTarget));
+        linear.targetMoveSpeed = 1;
+        RotatingTargetManager rotating = manager.GetComponent<RotatingTargetManager>();
+        rotating.targets = new GameObject[4];
+        rotating.maxTargets = 4;
+        for (int i = 0; i < 4; i++)
+        {
+            rotating.targets[i] = Make("Pivot" + (i + 1), arcade, false, typeof(Animator));
+            rotating.targets[i].transform.position = new Vector3(-1.2f + 0.8f * i, -1.1f, 0);
+            Target("Rotating" + (i + 1), rotating.targets[i].transform, -1.2f + 0.8f * i, -1.1f, 0.15f, typeof(RotatingTargetScript)).SetActive(true);
+        }
+        GameObject holes = Make("MoleHoles", arcade, true, typeof(MoleManager));
+        MoleManager moles = holes.GetComponent<MoleManager>();
+        moles.moles = new GameObject[4];
+        for (int i = 0; i < 4; i++) moles.moles[i] = Target("Mole" + (i + 1), holes.transform, new[] { -3.1f, -2.4f, 2.4f, 3.1f }[i], -1.6f, 0.25f, typeof(MoleScript));
+        (moles.minMoles, moles.maxMoles, moles.minMoleWaitTime, moles.maxMoleWaitTime, moles.moveSpeed, moles.minSpawnTime, moles.maxSpawnTime) = (1, 3, 2f, 4f, 2f, 1f, 3f);
+        Btn("LinearTargets", arcade, linear.SpawnTargets);
+        Btn("RotatingTargets", arcade, rotating.GenerateTargets);
+        Btn("Moles", arcade, moles.GenerateMoles);
+
         GameObject roundOver = Ui("RoundOver", gu, false, typeof(Image));
         Transform ro = roundOver.transform;
         lm.roundOver = roundOver;
@@ -265,7 +303,7 @@ public static class Scenes
         Btn("Settings", mm, lm.ShowSettingsMenu);
         Btn("Leaderboard", mm, manager.GetComponent<PlayServicesScript>().ShowLeaderboard);
         Btn("Achievements", mm, manager.GetComponent<PlayServicesScript>().ShowAchievements);
-        Btn("Info", mm, () => lm.infoMenu.SetActive(true), lm.HideBanner);
+        Btn("Info", mm, () => lm.infoMenu.SetActive(true));
         Btn("MoreApps", mm, lm.ShowMoreApps);
 
         // Weapon carousel.

@@ -370,66 +370,26 @@ public class JobTests : GameTest
         Assert.Single(Host.Objects, o => o.GetComponent<GameModeSelection>() != null);
     }
 
-    /// <summary>An arcade target as a scene would hold it: a sprite with a circle collider.</summary>
-    internal static GameObject ArcadeTarget(string name, Type script, Transform parent = null)
-    {
-        var target = new GameObject(name, typeof(SpriteRenderer), typeof(CircleCollider2D));
-        target.SetActive(false);
-        if (parent != null) target.transform.SetParent(parent, false);
-        target.AddComponent(script);
-        return target;
-    }
-
     [Fact]
-    public void Arcade_spawners_bring_their_targets_out()
+    public void Arcade_spawners_bring_their_targets_out_in_a_training_round_only()
     {
         StartGame();
-        var lane = new GameObject("Lane");
-        lane.SetActive(false);
-        new GameObject("LaneEnd").transform.SetParent(lane.transform, false);
-        lane.transform.GetChild(0).position = new Vector3(6, 0, 0);
-        LinearTargetControl linear = lane.AddComponent<LinearTargetControl>();
-        linear.targets = new[] { ArcadeTarget("Linear1", typeof(LinearTarget)), ArcadeTarget("Linear2", typeof(LinearTarget)) };
-        lane.SetActive(true);
-        linear.SpawnTargets();
+        StartRound(0);
+        Assert.DoesNotContain("[LinearTargets]", Screen());
+        Clicks("Home", "Training", "Choose");
+        Ready();
+        Clicks("LinearTargets", "RotatingTargets", "Moles");
+        GameObject Out(string name) { return Host.Objects.First(o => o.name == name); }
         Host.Wait(1f);
-        Assert.True(linear.targets[0].activeSelf);
-        Assert.InRange(linear.targets[0].transform.position.x, 2.9f, 3.1f);
-        Assert.False(linear.targets[1].activeSelf);
+        Assert.True(Out("Linear1").activeSelf);
+        Assert.InRange(Out("Linear1").transform.position.x, -2.4f, -2.2f);
+        Assert.False(Out("Linear2").activeSelf);
+        Assert.Single(Enumerable.Range(1, 4), i => Out("Pivot" + i).activeSelf);
+        GameObject[] moles = Enumerable.Range(1, 4).Select(i => Out("Mole" + i)).Where(m => m.activeSelf).ToArray();
+        Assert.NotEmpty(moles);
+        Assert.All(moles, m => Assert.Equal(-0.6f, m.transform.position.y, 3));
         Host.Wait(2.1f);
-        Assert.True(linear.targets[1].activeSelf);
-
-        RotatingTargetManager rotating = LM.gameObject.AddComponent<RotatingTargetManager>();
-        rotating.targets = new GameObject[3];
-        for (int i = 0; i < 3; i++)
-        {
-            rotating.targets[i] = new GameObject("Pivot" + i, typeof(Animator));
-            rotating.targets[i].SetActive(false);
-            ArcadeTarget("Rotating" + i, typeof(RotatingTargetScript), rotating.targets[i].transform).SetActive(true);
-        }
-        rotating.GenerateTargets();
-        Assert.Equal(1, rotating.targets.Count(t => t.activeSelf));
-        Host.Wait(2.1f);
-        Assert.Equal(2, rotating.activeTargets);
-
-        var field = new GameObject("Moles");
-        field.SetActive(false);
-        MoleManager moles = field.AddComponent<MoleManager>();
-        moles.moles = new GameObject[4];
-        for (int i = 0; i < 4; i++)
-        {
-            moles.moles[i] = ArcadeTarget("Mole" + i, typeof(MoleScript));
-            moles.moles[i].transform.position = new Vector3(i, -1, 0);
-        }
-        (moles.minMoles, moles.maxMoles, moles.minMoleWaitTime, moles.maxMoleWaitTime, moles.moveSpeed, moles.minSpawnTime, moles.maxSpawnTime) = (2, 3, 1f, 1f, 4f, 5f, 5f);
-        field.SetActive(true);
-        Assert.DoesNotContain(moles.moles, m => m.activeSelf);
-        moles.GenerateMoles();
-        Host.Wait(0.5f);
-        GameObject[] up = moles.moles.Where(m => m.activeSelf).ToArray();
-        Assert.Equal(2, up.Length);
-        Assert.All(up, m => Assert.Equal(0f, m.transform.position.y, 3));
-        Host.Wait(2f);
-        Assert.DoesNotContain(moles.moles, m => m.activeSelf);
+        Assert.True(Out("Linear2").activeSelf);
+        Assert.Equal(2, LM.GetComponent<RotatingTargetManager>().activeTargets);
     }
 }

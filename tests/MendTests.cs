@@ -93,23 +93,24 @@ public class MendTests : GameTest
     [Fact]
     public void A_shot_on_an_arcade_target_lowers_its_hp_and_scores_with_the_combo()
     {
+        PlayerPrefs.SetFloat("sensitivity", 4);
         StartGame();
-        Click("Training");
-        Click("Choose");
-        GameObject target = JobTests.ArcadeTarget("Linear", typeof(LinearTarget));
-        target.SetActive(true);
-        int shots = 0;
-        while (target.activeSelf && shots < 5)
+        Clicks("Training", "Choose", "RotatingTargets");
+        GameObject target = Host.Objects.First(o => o.activeInHierarchy && o.GetComponent<RotatingTargetScript>() != null);
+        Vector2 at = (Vector2)target.transform.position - (Vector2)LM.precisionTarget.GetComponent<Collider2D>().bounds.center;
+        var colours = new System.Collections.Generic.List<Color> { target.GetComponent<SpriteRenderer>().color };
+        while (LM.scoreDisplay.text == "0" && colours.Count < 5)
         {
-            Aim(1.5f, 0);
-            target.transform.position = LM.gunScript.gunBarrel.transform.position;
-            Click("Fire");
-            shots++;
+            Shoot(1, at.x, at.y);
+            colours.Add(target.GetComponent<SpriteRenderer>().color);
         }
-        Assert.False(target.activeSelf);
-        Assert.Equal(shots.ToString(), LM.scoreDisplay.text);
+        int hits = colours.Count - 1;
+        Assert.Equal(new[] { Color.red, Color.magenta, Color.yellow }.Skip(3 - hits), colours.Take(hits));
+        Assert.Equal(hits.ToString(), LM.scoreDisplay.text);
         Assert.Equal("1", LM.comboDisplay.text);
         Assert.Contains(Host.Objects, o => o.name == "HitParticles(Clone)");
+        Host.Wait(0.8f);
+        Assert.False(target.activeInHierarchy);
     }
 
     [Fact]

@@ -218,8 +218,9 @@ public class RuleTests : GameTest
         Assert.Contains("[ ] Burst", Screen());
         Click("Burst");
         Assert.Contains("[Fire locked]", Screen());
-        Click("Fire");
-        Assert.Equal("9", LM.bulletsLeft.text);
+        Player.Hold("Fire", 0.5f);
+        Host.Wait(0.5f);
+        Assert.Equal("5", LM.bulletsLeft.text);
 
         Click("Home");
         StartRound(10);
