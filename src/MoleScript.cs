@@ -3,7 +3,8 @@ using System.Collections;
 
 /// <summary>
 /// A mole in its hole. GoUp raises it by upDistance at moveSpeed, keeps it up for waitTime seconds, sinks
-/// it back and deactivates it, so MoleManager can pick it again.
+/// it back and deactivates it, so MoleManager can pick it again. A shot (ReduceHP) takes it down at once:
+/// it scores as a one-hit arcade target and deactivates, which also stops _GoUp.
 /// </summary>
 public class MoleScript : MonoBehaviour
 {
@@ -38,5 +39,13 @@ public class MoleScript : MonoBehaviour
             yield return null;
         }
         gameObject.SetActive(false);
+    }
+
+    void ReduceHP()
+    {
+        gameObject.SetActive(false);
+        LevelManagerScript.Instance.ChangeComboAndScore(1, 1); // 1 means HIT, a one-hit target is worth 1
+        GameObject particles = Instantiate(LevelManagerScript.Instance.particles, transform.position, Quaternion.identity);
+        Destroy(particles, 1.2f);
     }
 }

@@ -114,6 +114,21 @@ public class MendTests : GameTest
     }
 
     [Fact]
+    public void A_shot_on_a_mole_that_is_up_scores_and_takes_it_down()
+    {
+        StartGame();
+        Clicks("Training", "Choose");
+        GameObject mole = Host.Objects.First(o => o.name == "Mole2");
+        Vector2 up = (Vector2)mole.transform.position + Vector2.up - (Vector2)LM.precisionTarget.GetComponent<Collider2D>().bounds.center;
+        Aim(up.x, up.y);
+        Click("Moles");
+        for (int i = 0; i < 6000 && !(mole.activeSelf && mole.transform.position.y > -0.65f); i++) Host.Frame();
+        Click("Fire");
+        Assert.Equal("1", LM.scoreDisplay.text);
+        Assert.False(mole.activeSelf);
+    }
+
+    [Fact]
     public void Training_rounds_go_home_and_start_their_sky_afresh_that_grows_to_every_cloud()
     {
         StartGame();
