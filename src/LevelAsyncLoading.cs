@@ -24,7 +24,7 @@ public class LevelAsyncLoading : MonoBehaviour {
 			// fails.
 			GameModeSelection.ParseLocalXML ();
 			StartCoroutine (Wait5SecondsForXML ());
-			StartCoroutine (DownloadXML ());
+			StartCoroutine ("DownloadXML");
 		} else {
 			GameModeSelection.ParseLocalXML ();
 			SceneManager.LoadScene (1);

@@ -255,7 +255,7 @@ public class LevelManagerScript : MonoBehaviour {
                 {
                     LogInButton.SetActive(false);
                     LogOutButton.SetActive(true);
-                    StartCoroutine(UpdateProfilePicture());
+                    StartCoroutine("UpdateProfilePicture");
                 }
                 else
                 {
@@ -1019,7 +1019,7 @@ public class LevelManagerScript : MonoBehaviour {
                 smokeParticles.transform.position = new Vector3(gunBarrel.position.x, gunBarrel.position.y, -5);
                 smokeParticles.Emit(UnityEngine.Random.Range(2, 5));
 
-                StartCoroutine(DeactivateFlash());
+                StartCoroutine("DeactivateFlash");
             }
 
             if (numberOfBullets > 0)
@@ -1294,7 +1294,7 @@ public class LevelManagerScript : MonoBehaviour {
                     {
                         gameUI.GetComponent<Animator>().Play("EndRoundAnim", 0, 0);
                         shouldReload = false;
-                        StartCoroutine(HideWeapon());
+                        StartCoroutine("HideWeapon");
                         ReklameSet1();
                     }
                 }
@@ -1306,7 +1306,7 @@ public class LevelManagerScript : MonoBehaviour {
                 // equal steps. For example, 0.8 * 1.5 = 1.2 up, then 0.4 down on each of the next
                 // three frames.
                 gun.transform.position += new Vector3(0, yOffset * recoil, 0);
-                StartCoroutine(AfterRecoil(yOffset));
+                StartCoroutine("AfterRecoil", yOffset);
             }
             // When the clip empties, a reload starts only while shouldReload is set. Round end
             // clears it, so the gun is not reloaded while it is sliding away.
@@ -1403,6 +1403,7 @@ public class LevelManagerScript : MonoBehaviour {
         {
             gun.GetComponent<GunScript>().goDown = true;
             gun.GetComponent<GunScript>().reloading = true;
+            reloading = true;
             gun.GetComponent<GunScript>().ReloadW();
 
         }
@@ -1767,8 +1768,8 @@ public class LevelManagerScript : MonoBehaviour {
         canFire = false;
         updateTime = false;
         zeroTime = false;
-        StopCoroutine(DeactivateFlash());
-        StopCoroutine(HideWeapon());
+        StopCoroutine("DeactivateFlash");
+        StopCoroutine("HideWeapon");
         StopCoroutine("AfterRecoil");
 
         // A finished round returns to the level list. passSelectWeapon is set so that the next
@@ -1950,8 +1951,8 @@ public class LevelManagerScript : MonoBehaviour {
         }
         else
         {
-            StopCoroutine(DeactivateFlash());
-            StopCoroutine(HideWeapon());
+            StopCoroutine("DeactivateFlash");
+            StopCoroutine("HideWeapon");
             StopCoroutine("AfterRecoil");
             starParticles.SetActive(false);
             sceneImage.SetActive(false);
@@ -2180,7 +2181,7 @@ public class LevelManagerScript : MonoBehaviour {
         gameUI.GetComponent<Animator>().enabled = true;
         gameUI.GetComponent<Animator>().Play("EndRoundAnim", 0, 0);
         shouldReload = false;
-        StartCoroutine(HideWeapon());
+        StartCoroutine("HideWeapon");
         ReklameSet1();
     }
 
@@ -2586,7 +2587,7 @@ public class LevelManagerScript : MonoBehaviour {
                 LogInButton.SetActive(false);
                 LogOutButton.SetActive(true);
 
-                StartCoroutine(UpdateProfilePicture());
+                StartCoroutine("UpdateProfilePicture");
             }
             else
             {
@@ -2598,7 +2599,7 @@ public class LevelManagerScript : MonoBehaviour {
 
     public void LogOut()
     {
-        StopCoroutine(UpdateProfilePicture());
+        StopCoroutine("UpdateProfilePicture");
         GooglePlayGames.PlayGamesPlatform.Instance.SignOut();
         LogInButton.SetActive(true);
         LogOutButton.SetActive(false);

@@ -23,7 +23,8 @@ public class LinearTargetControl : MonoBehaviour {
 	IEnumerator _SpawnTargets(){
 		while (true) {
 			// Targets cycle round-robin, so a target still on the range is pulled back to the
-			// start once its turn returns.
+			// start once its turn returns; turned off first, it stops moving and comes back whole.
+			targets [targetControl].SetActive (false);
 			targets [targetControl].SetActive (true);
 			targets [targetControl].transform.position = transform.position;
 			targets [targetControl].GetComponent<LinearTarget> ().Move (moveToPos, targetMoveSpeed);

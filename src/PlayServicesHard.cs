@@ -67,7 +67,7 @@ public class PlayServicesHard : MonoBehaviour
         if (LevelManagerScript.Instance._pro)
         {
             Hard_leaderboardID = "PRO_HARD_LEADERBOARD_ID";
-            Hard_GoHHardOrGoHome = "FREE_HARD_GO_HARD_OR_GO_HOME_ID";
+            Hard_GoHHardOrGoHome = "PRO_HARD_GO_HARD_OR_GO_HOME_ID";
             _Hard_fire100Bullets = "PRO_HARD_FIRE_100_BULLETS_ID";
             _Hard_fire250Bullets = "PRO_HARD_FIRE_250_BULLETS_ID";
             _Hard_fire500Bullets = "PRO_HARD_FIRE_500_BULLETS_ID";
@@ -184,10 +184,9 @@ public class PlayServicesHard : MonoBehaviour
 		// The stored total is only updated at the end, so every check here uses the old total plus
 		// this batch.
 		int bulletAmount=PlayerPrefs.GetInt("Hard_totalBullets");
-        // Only totals from 100 to 199 reach this branch. For example, stored 90 plus a batch of 20
-        // gives 110, which unlocks 100 and reveals 250. Totals from 200 to 249 match neither
-        // branch.
-        if (bulletAmount+amount >= 100 && (bulletAmount+amount)<200)
+        // Only totals from 100 to 249 reach this branch. For example, stored 90 plus a batch of 20
+        // gives 110, which unlocks 100 and reveals 250.
+        if (bulletAmount+amount >= 100 && (bulletAmount+amount)<250)
         {
 			Hard_Fire100Bullets();
 			Hard_RevealFire250Bullets();
@@ -482,8 +481,7 @@ public class PlayServicesHard : MonoBehaviour
 	{
         // Nothing is stored here, so the caller must pass the running total. Only the band that
         // contains the score is reported. It unlocks that tier and reveals the next one. For
-        // example, 7000 unlocks 5000 and reveals 10000. Scores under 1000, or from 51000 up, send
-        // nothing.
+        // example, 7000 unlocks 5000 and reveals 10000. Scores under 1000 send nothing.
         if (score >= 1000 && score < 5000)
         {
 			Hard_Report1000Score ();
@@ -504,7 +502,7 @@ public class PlayServicesHard : MonoBehaviour
 			Hard_Report25000Score ();
 			Hard_Reveal50000Score ();
 		}
-        else if (score >= 50000 && score < 51000)
+        else if (score >= 50000)
         {
 			Hard_Report50000Score ();
 		}

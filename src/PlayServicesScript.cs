@@ -253,7 +253,7 @@ public class PlayServicesScript : MonoBehaviour {
         var totalFiredBullets = PlayerPrefs.GetInt("totalBullets");
         // The 100 and 250 achievements are one-shot unlocks at 100 percent rather than step
         // counters, so they are checked against the running total instead of being incremented.
-        if (totalFiredBullets + amount >= 100 && totalFiredBullets + amount < 200)
+        if (totalFiredBullets + amount >= 100 && totalFiredBullets + amount < 250)
         {
             Fire100Bullets();
             RevealFire250Bullets();
@@ -544,7 +544,7 @@ public class PlayServicesScript : MonoBehaviour {
             Report25000Score();
             Reveal50000Score();
         }
-        else if (score >= 50000f && score < 51000f)
+        else if (score >= 50000f)
         {
             Report50000Score();
         }

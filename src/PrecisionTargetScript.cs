@@ -8,12 +8,12 @@ public class PrecisionTargetScript : MonoBehaviour {
 
 	/// <summary>
 	/// The sweep runs from minus twice to plus twice the local x scale, e.g. scale 3 gives -6 to 6.
-	/// The step per frame is fixed here from this frame's delta time, not recomputed later.
+	/// The speed is half the right bound a second; each frame steps by it times that frame's delta.
 	/// </summary>
 	public void CalculateBounds () {
 		rightX = transform.localScale.x * 2;
 		leftX = -rightX;
-		moveSpeed = ((rightX / 2) * Time.deltaTime);
+		moveSpeed = rightX / 2;
 		StartCoroutine(MoveTargetToLeft());
 	}
 
@@ -22,7 +22,7 @@ public class PrecisionTargetScript : MonoBehaviour {
 	/// </summary>
 	IEnumerator MoveTargetToLeft () {
 		while (transform.position.x > leftX) {
-			transform.position = Vector3.MoveTowards(transform.position, new Vector3(leftX, transform.position.y, 1), moveSpeed);
+			transform.position = Vector3.MoveTowards(transform.position, new Vector3(leftX, transform.position.y, 1), moveSpeed * Time.deltaTime);
 			yield return null;
 		}
 		StartCoroutine(MoveTargetToRight());
@@ -30,7 +30,7 @@ public class PrecisionTargetScript : MonoBehaviour {
 
 	IEnumerator MoveTargetToRight () {
 		while (transform.position.x < rightX) {
-			transform.position = Vector3.MoveTowards(transform.position, new Vector3(rightX, transform.position.y, 1), moveSpeed);
+			transform.position = Vector3.MoveTowards(transform.position, new Vector3(rightX, transform.position.y, 1), moveSpeed * Time.deltaTime);
 			yield return null;
 		}
 		StartCoroutine(MoveTargetToLeft());

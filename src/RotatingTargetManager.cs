@@ -25,13 +25,12 @@ public class RotatingTargetManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// A new target is added while fewer than five are counted, regardless of maxTargets. Picking
-	/// an already active target hands over to ActivateTarget, which restarts this loop after a
-	/// delay.
+	/// A new target is added while fewer than maxTargets are counted. Picking an already active
+	/// target hands over to ActivateTarget, which restarts this loop after a delay.
 	/// </summary>
 	IEnumerator _GenerateTargets () {
 		while (true) {
-			if (activeTargets <= 3) {
+			if (activeTargets < maxTargets) {
 				activeTargets++;
 				targetControl = Random.Range(0, targetsLength);
 				if (targets[targetControl].activeSelf) {
@@ -46,12 +45,15 @@ public class RotatingTargetManager : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// This second pick is not counted, although the count was already raised for the failed pick.
+	/// The count raised for the failed pick stands for this second pick, and is taken back when it
+	/// lands on an active target too.
 	/// </summary>
 	IEnumerator ActivateTarget () {
 		targetControl = Random.Range(0, targetsLength);
 		if (!targets[targetControl].activeSelf) {
 			targets[targetControl].SetActive(true);
+		} else {
+			activeTargets--;
 		}
 		yield return new WaitForSeconds(spawnTime);
 		StartCoroutine(_GenerateTargets());

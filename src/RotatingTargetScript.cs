@@ -41,7 +41,7 @@ public class RotatingTargetScript : MonoBehaviour {
 			Destroy(transform.GetChild(i).gameObject);
 		}
 
-		StartCoroutine(RandomDeactivation()); // Start Coroutine that deactivates it after a random time
+		StartCoroutine("RandomDeactivation"); // Start Coroutine that deactivates it after a random time
 	}
 
 	// Called each time that players hit the target
@@ -58,6 +58,8 @@ public class RotatingTargetScript : MonoBehaviour {
 			LevelManagerScript.Instance.GetComponent<RotatingTargetManager>().activeTargets--;
 			// The parent holds the Animator and is what gets deactivated.
 			transform.parent.GetComponent<Animator>().Play("GoDown", 0, 0f);
+			// The kill ends the random timer, so its drop does not follow and count a second time.
+			StopCoroutine("RandomDeactivation");
 			StartCoroutine(DeactiateTarget());
 		}
 	}
@@ -65,9 +67,7 @@ public class RotatingTargetScript : MonoBehaviour {
 	IEnumerator DeactiateTarget () {
 		// Wait until the animator finish to move the target, then deactivate it
 		yield return new WaitForSeconds(0.75f);
-		// Stopping by a new enumerator does not stop the running one, so a timed-out drop can
-		// still follow a kill.
-		StopCoroutine(RandomDeactivation());
+		StopCoroutine("RandomDeactivation");
 		transform.parent.gameObject.SetActive(false);
 	}
 

@@ -411,7 +411,7 @@ public class UIScript : MonoBehaviour
 			int n = array.Length-6;
 
 			while (n > 1) {
-				int k = UnityEngine.Random.Range (0, array.Length-6);
+				int k = UnityEngine.Random.Range (0, n);
 				n--;
 				GameObject value = array [n];
 				array [n] = array [k];

@@ -140,6 +140,12 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         public Coroutine StartCoroutine(IEnumerator routine) { return World.StartRoutine(this, routine); }
+        /// <summary>Started by name, the only kind that StopCoroutine(name) stops, as in Unity.</summary>
+        public Coroutine StartCoroutine(string methodName, object value = null)
+        {
+            MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            return World.StartRoutine(this, (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value }), methodName);
+        }
         public void StopCoroutine(IEnumerator routine) { World.StopRoutines(r => r.owner == (object)this && r.iterator == routine); }
         public void StopCoroutine(string methodName) { World.StopRoutines(r => r.owner == (object)this && r.method == methodName); }
         public void StopAllCoroutines() { World.StopRoutines(r => r.owner == (object)this); }
@@ -399,15 +405,14 @@ namespace UnityEngine
             }
         }
 
-        internal static Coroutine StartRoutine(Behaviour owner, IEnumerator iterator)
+        internal static Coroutine StartRoutine(Behaviour owner, IEnumerator iterator, string methodName = null)
         {
             if (!owner.gameObject.activeInHierarchy)
             {
                 Debug.LogError("Coroutine couldn't be started because the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            string typeName = iterator.GetType().Name;
-            var r = new Routine { owner = owner, iterator = iterator, method = typeName.StartsWith("<") ? typeName.Substring(1, typeName.IndexOf('>') - 1) : typeName };
+            var r = new Routine { owner = owner, iterator = iterator, method = methodName };
             routines.Add(r);
             Step(r);
             return new Coroutine(r);

@@ -197,4 +197,47 @@ public class MendTests : GameTest
         StartRound(0);
         Assert.Equal(1f, LM.sensitivitySlider.value);
     }
+
+    [Fact]
+    public void A_lane_target_still_out_when_its_turn_returns_comes_back_whole()
+    {
+        StartGame();
+        Clicks("Training", "Choose");
+        Vector2 lane = new Vector2(0, 1.2f) - (Vector2)LM.precisionTarget.GetComponent<Collider2D>().bounds.center;
+        Aim(lane.x, lane.y);
+        Click("LinearTargets");
+        GameObject target = null;
+        while (target == null) { Host.Frame(); target = Host.Objects.FirstOrDefault(o => o.activeSelf && o.GetComponent<LinearTarget>() != null && !o.GetComponent<SpriteRenderer>().color.Equals(Color.yellow)); }
+        while (target.transform.position.x < LM.gunScript.gunBarrel.transform.position.x) Host.Frame();
+        Color whole = target.GetComponent<SpriteRenderer>().color;
+        Click("Fire");
+        Assert.False(target.GetComponent<SpriteRenderer>().color.Equals(whole));
+        while (target.transform.position.x > -3f) Host.Frame();
+        Color c = target.GetComponent<SpriteRenderer>().color;
+        Assert.Equal(c.Equals(Color.yellow) ? 3f : c.Equals(Color.magenta) ? 2f : 1.5f, target.transform.localScale.x);
+    }
+
+    [Fact]
+    public void Rotating_targets_are_counted_once_each_while_they_are_out()
+    {
+        PlayerPrefs.SetFloat("sensitivity", 4);
+        StartGame();
+        Clicks("Training", "Choose", "RotatingTargets");
+        float start = Time.timeSinceLevelLoad;
+        RotatingTargetManager manager = LM.GetComponent<RotatingTargetManager>();
+        GameObject target = Host.Objects.First(o => o.activeInHierarchy && o.GetComponent<RotatingTargetScript>() != null);
+        float life = (float)typeof(RotatingTargetScript).GetField("randomTimeBeforeDeactivation", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(target.GetComponent<RotatingTargetScript>());
+        Vector2 at = (Vector2)target.transform.position - (Vector2)LM.precisionTarget.GetComponent<Collider2D>().bounds.center;
+        while (!target.GetComponent<SpriteRenderer>().color.Equals(Color.yellow)) Shoot(1, at.x, at.y);
+        Aim(at.x, at.y);
+        while (Time.timeSinceLevelLoad < start + life - 0.3f) Host.Frame();
+        Click("Fire");
+        Host.Wait(1f);
+        Assert.Equal(manager.targets.Count(t => t.activeSelf), manager.activeTargets);
+
+        Host.Wait(290f);
+        int most = 0;
+        for (int i = 0; i < 600; i++) { Host.Frame(); most = Math.Max(most, manager.targets.Count(t => t.activeSelf)); }
+        Assert.InRange(most, 2, 4);
+    }
 }

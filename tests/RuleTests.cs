@@ -198,6 +198,9 @@ public class RuleTests : GameTest
         Assert.Equal(("unlocked", "revealed"), (state("TOTAL_SCORE_1000"), state("TOTAL_SCORE_5000")));
         PlayServicesScript.ReportTotalScore(50000f);
         Assert.Equal("unlocked", state("TOTAL_SCORE_50000"));
+        platform.Achievements.Clear();
+        PlayServicesScript.ReportTotalScore(60000f);
+        Assert.Equal("unlocked", state("TOTAL_SCORE_50000"));
     }
 
     [Fact]
