@@ -1000,7 +1000,7 @@ public class LevelManagerScript : MonoBehaviour {
             if (!zeroTime)
             {
                 scoreDisplay.color = defaultScoreColor;
-                bShell = Instantiate(bulletShell, shellEjectPos.position, Quaternion.identity) as GameObject;
+                bShell = Instantiate(bulletShell, shellEjectPos.position, Quaternion.identity);
                 // Throws the shell up and to the right with a random spread: horizontal 0.75 to
                 // 1.5 against vertical 1, scaled by 16 to 18. It is removed after one second.
                 bShell.GetComponent<Rigidbody2D>().AddForce((Vector2.right * UnityEngine.Random.Range(0.75f, 1.5f) + Vector2.up) * UnityEngine.Random.Range(16f, 18f), ForceMode2D.Impulse);
@@ -1068,7 +1068,7 @@ public class LevelManagerScript : MonoBehaviour {
 
                     if (col.name == "PrecisionTarget" && !zeroTime)
                     {
-                        bmark = Instantiate(bulletMark, new Vector3(gunBarrel.position.x, gunBarrel.position.y, col.gameObject.transform.position.z), Quaternion.identity) as GameObject;
+                        bmark = Instantiate(bulletMark, new Vector3(gunBarrel.position.x, gunBarrel.position.y, col.gameObject.transform.position.z), Quaternion.identity);
                         bmark.transform.SetParent(precisionTarget.transform);
                         bmark.transform.localScale = new Vector2(1.5f, 1.5f);
                         bmark.GetComponent<SpriteRenderer>().sprite = bulletMarkGraphics[UnityEngine.Random.Range(0, bulletMarkGraphics.Length)];

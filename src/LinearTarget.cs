@@ -52,7 +52,7 @@ public class LinearTarget : MonoBehaviour {
 			gameObject.SetActive (false);
 			LevelManagerScript.Instance.ChangeComboAndScore (1, value); // 1 means HIT
 			// Start a particle that will destroy itself
-			particles = Instantiate (LevelManagerScript.Instance.particles, transform.position, Quaternion.identity) as GameObject;
+			particles = Instantiate (LevelManagerScript.Instance.particles, transform.position, Quaternion.identity);
 			Destroy (particles, 1.2f);
 		}
 	}

@@ -596,7 +596,7 @@ public class PlayServicesScript : MonoBehaviour {
     /// </summary>
     public static void ReportNormalScore(int scoreToReport)
     {
-        Social.ReportScore((int)scoreToReport, leaderboardID, success =>
+        Social.ReportScore(scoreToReport, leaderboardID, success =>
         {
         });
     }
