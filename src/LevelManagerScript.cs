@@ -360,11 +360,10 @@ public class LevelManagerScript : MonoBehaviour {
                 // its value.
                 if ((float)levels[_levelID].reqScore / levels[_levelID].numberOfAmmo < 8.5f)
                 {
-                    double tmpScore = Math.Floor(levels[_levelID].numberOfAmmo * 8.5f);
                     // This writes into levels, which is the same array object as the matching
                     // GameModeSelection level array. Later reads of this level through either
                     // reference see the raised value.
-                    levels[_levelID].reqScore = (int)tmpScore;
+                    levels[_levelID].reqScore = (int)Math.Floor(levels[_levelID].numberOfAmmo * 8.5f);
                 }
             }
             else
@@ -891,7 +890,6 @@ public class LevelManagerScript : MonoBehaviour {
 
         if (levelScale == 1)
         {
-            levels = new PrecisionLevel[GameModeSelection.pistolLevels.Length];
             // levels now refers to the shared array object itself, not a copy. Edits made through
             // levels change GameModeSelection.pistolLevels as well.
             levels = GameModeSelection.pistolLevels;
@@ -914,7 +912,6 @@ public class LevelManagerScript : MonoBehaviour {
         }
         else if (levelScale == 2)
         {
-            levels = new PrecisionLevel[GameModeSelection.rifleLevels.Length];
             levels = GameModeSelection.rifleLevels;
 
             distanceDisplays[0].transform.parent.transform.parent.GetComponent<RectTransform>().sizeDelta = new Vector2(868, 1557);
@@ -929,7 +926,6 @@ public class LevelManagerScript : MonoBehaviour {
         }
         else if (levelScale == 3)
         {
-            levels = new PrecisionLevel[GameModeSelection.sniperLevels.Length];
             levels = GameModeSelection.sniperLevels;
 
 
