@@ -544,12 +544,12 @@ public class PlayServicesHard : MonoBehaviour
         // The stored high-hit total is only added to, never compared. The thresholds are left to
         // the four incremental achievements, which all receive the same amount. For example, a
         // call with 3 adds 3 to each.
-        int failAmount = PlayerPrefs.GetInt("Hard_totalHighHits");
+        int highHitAmount = PlayerPrefs.GetInt("Hard_totalHighHits");
         Hard_Get25HighHits(amount);
         Hard_Get100HighHits(amount);
         Hard_Get250HighHits(amount);
         Hard_Get1000HighHits(amount);       
-        PlayerPrefs.SetInt("Hard_totalHighHits", failAmount + amount);
+        PlayerPrefs.SetInt("Hard_totalHighHits", highHitAmount + amount);
     }
 	#endregion
 

@@ -404,22 +404,22 @@ public class UIScript : MonoBehaviour
 	/// Both arrays get the same swaps, so each object stays paired with its string. The last six
 	/// entries are left out, and the static flag limits the shuffle to one run.
 	/// </summary>
-	public void Shuffle (GameObject[] array, string[] array2)
+	public void Shuffle (GameObject[] objects, string[] strings)
 	{	
 		if (!GameModeSelection.shuffled) {
 
-			int n = array.Length-6;
+			int n = objects.Length-6;
 
 			while (n > 1) {
 				int k = UnityEngine.Random.Range (0, n);
 				n--;
-				GameObject value = array [n];
-				array [n] = array [k];
-				array [k] = value;
+				GameObject swappedObject = objects [n];
+				objects [n] = objects [k];
+				objects [k] = swappedObject;
 
-				string value2 = array2 [n];
-				array2 [n] = array2 [k];
-				array2 [k] = value2;
+				string swappedString = strings [n];
+				strings [n] = strings [k];
+				strings [k] = swappedString;
 			}
 
 		}
